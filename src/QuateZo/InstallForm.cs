@@ -128,7 +128,7 @@ namespace QuateZo
                     try
                     {
                         string file = string.Format("{0}\\zhichiku.exe", o);
-                        FileHelper.DownloadFile("https://cdn.solvazo.example/zhichiku.exe", file, 65536);
+                        FileHelper.DownloadFile(System.Configuration.ConfigurationManager.AppSettings["DownloadUrl"], file, 65536);
 
                         FileHelper_OnProcess("打开安装文件", 100);
 
