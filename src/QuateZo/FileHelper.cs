@@ -34,7 +34,7 @@ namespace QuateZo
                 //文件存在，开始位置为文件大小
                 startPoint = fileInfo.Length;
                 //使用AddRange 让服务器开始写入
-                fileReq.AddRange((int)startPoint);
+                fileReq.AddRange(startPoint);
             }
 
             try
@@ -55,6 +55,8 @@ namespace QuateZo
 
                             }
                         }
+                        //服务器忽略了断点，从头写入
+                        startPoint = 0;
                     }
                     else if (fileRes.StatusCode == HttpStatusCode.PartialContent)
                     {
@@ -69,7 +71,7 @@ namespace QuateZo
                     }
                     using (Stream rs = fileRes.GetResponseStream())
                     {
-                        using (FileStream fs = new FileStream(localPath, FileMode.Append, FileAccess.Write, FileShare.Read))
+                        using (FileStream fs = new FileStream(localPath, startPoint == 0 ? FileMode.Create : FileMode.Append, FileAccess.Write, FileShare.Read))
                         {
                             while ((n = rs.Read(buffer, 0, buffer.Length)) != 0)
                             {
@@ -130,26 +132,28 @@ namespace QuateZo
                         }
                         string filePath = string.Format("{0}\\{1}", fi.DirectoryName, n);
                         var fileInfo = new System.IO.FileInfo(filePath);
+                        if (!fileInfo.FullName.StartsWith(fi.DirectoryName.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.Ordinal))
+                        {
+                            throw new Exception("文件路径超出解压目录");
+                        }
                         
                         if (!string.IsNullOrEmpty(fileInfo.Name) && zs.CanDecompressEntry)
                         {
                         
-                            var buffer = new byte[zs.Length];
+                            var buffer = new byte[4096];
                             int ret= zs.Read(buffer, 0, buffer.Length);
-                            int reaSize = ret;
                             if(!fileInfo.Directory.Exists){
                                 fileInfo.Directory.Create();
                             }
 
-                            while (ret > 0 && reaSize < buffer.Length)
+                            using (FileStream fs = File.Create(fileInfo.FullName))
                             {
-                                ret = zs.Read(buffer, reaSize, buffer.Length - reaSize);
-                                if (ret > 0)
+                                while (ret > 0)
                                 {
-                                    reaSize += ret;
+                                    fs.Write(buffer, 0, ret);
+                                    ret = zs.Read(buffer, 0, buffer.Length);
                                 }
                             }
-                            File.WriteAllBytes(fileInfo.FullName, buffer);
 
                             if (count % 10 == 0)
                             {

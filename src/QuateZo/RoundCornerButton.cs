@@ -19,6 +19,7 @@ namespace QuateZo
             buttonPath.AddArc(rect.X, rect.Y +rect.Height - cornersize, cornersize, cornersize, 90, 90);
             buttonPath.CloseFigure();
             this.Region = new Region(buttonPath);
+            buttonPath.Dispose();
             base.OnPaint(pevent);
         }
     }

@@ -30,6 +30,8 @@ namespace QuateZo
             e.Graphics.DrawArc(p, new Rectangle(width - 11, 8, 10, 10), 270, 90);
             e.Graphics.DrawArc(p, new Rectangle(0, height - 11, 10, 10), 90, 90);
             e.Graphics.DrawArc(p, new Rectangle(width - 11, height - 11, 10, 10), 0, 90);
+            p.Dispose();
+            b.Dispose();
         }
     }
 }
