@@ -9,7 +9,7 @@ namespace QuateZo
 {
     static class FileHelper
     {
-        public delegate void ProcessEvent(string state, int pect);
+        public delegate void ProcessEvent(string state, int percent);
         public static ProcessEvent OnProcess;
         [DllImport("Kernel32.dll", CharSet = CharSet.Unicode)]
         public static extern bool CreateHardLink(
