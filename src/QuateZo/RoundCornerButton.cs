@@ -8,7 +8,6 @@ namespace QuateZo
     {
         protected override void OnPaint(PaintEventArgs pevent)
         {
-            Graphics g = pevent.Graphics;
             Rectangle rect = this.ClientRectangle;
              
             int cornersize = 13; // the size of the rounded corners

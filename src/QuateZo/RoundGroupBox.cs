@@ -7,15 +7,14 @@ namespace QuateZo
     {
         protected override void OnPaint(PaintEventArgs e)
         {
-            GroupBox box = this;
-            e.Graphics.Clear(box.BackColor);
+            e.Graphics.Clear(this.BackColor);
             Pen p = new Pen(Color.FromArgb(197, 197, 197), 1.0f);
-            int width = box.Width;
-            int height = box.Height;
+            int width = this.Width;
+            int height = this.Height;
             Brush b = null;
-            if (box.Parent != null)
+            if (this.Parent != null)
             {
-                b = new SolidBrush(box.Parent.BackColor);
+                b = new SolidBrush(this.Parent.BackColor);
             }
             else
             {
