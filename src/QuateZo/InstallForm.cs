@@ -25,14 +25,11 @@ namespace QuateZo
         /// </summary>
         public void SetWindowRegion()
         {
-            System.Drawing.Drawing2D.GraphicsPath FormPath;
             Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
-            FormPath = GetRoundedRectPath(rect, 16);
-            this.Region = new Region(FormPath);
+            this.Region = new Region(GetRoundedRectPath(rect, 16));
         }
-        private System.Drawing.Drawing2D.GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)
+        private System.Drawing.Drawing2D.GraphicsPath GetRoundedRectPath(Rectangle rect, int diameter)
         {
-            int diameter = radius;
             Rectangle arcRect = new Rectangle(rect.Location, new Size(diameter, diameter));
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
 
